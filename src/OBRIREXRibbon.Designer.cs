@@ -217,12 +217,4 @@ namespace Analytics_Excel_Add_In
         internal Microsoft.Office.Tools.Ribbon.RibbonSeparator separator1;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton button1;
     }
-
-    partial class ThisRibbonCollection
-    {
-        internal OBRIREXRibbon OBRIREXRibbon
-        {
-            get { return this.GetRibbon<OBRIREXRibbon>(); }
-        }
-    }
 }

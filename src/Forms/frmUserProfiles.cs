@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Analytics_Excel_Add_In.Forms
+{
+    // PLACEHOLDER until the form is written.
+    public partial class frmUserProfiles : Form
+    {
+        public frmUserProfiles()
+        {
+        }
+    }
+}
