@@ -58,7 +58,8 @@ namespace ExcelHost
         public override IMessage Invoke(IMessage msg)
         {
             var call = (IMethodCallMessage)msg;
-            object[] args = call.Args.Select(Unwrap).ToArray();
+            // Reflection refuses Type.Missing for parameters without a default: omitted arguments arrive as null.
+            object[] args = call.Args.Select(a => a is Missing ? null : Unwrap(a)).ToArray();
             MethodInfo method = _target.GetType().GetMethods()
                 .FirstOrDefault(m => m.Name == call.MethodName && m.GetParameters().Length == args.Length);
             if (method == null)
