@@ -67,7 +67,11 @@ static void write_recipients(FILE *f, const char *header, uint32_t recipClass, c
 uint32_t MAPISendMail(uintptr_t lhSession, uintptr_t ulUIParam, MapiMessage *lpMessage, uint32_t flFlags, uint32_t ulReserved)
 {
     const char *outbox = getenv("MAPI_OUTBOX");
-    if (!outbox || !*outbox || !lpMessage)
+    if (!outbox || !*outbox) {
+        fputs("MAPISendMail: MAPI_OUTBOX names no folder, the message is not written\n", stderr);
+        return MAPI_E_FAILURE;
+    }
+    if (!lpMessage)
         return MAPI_E_FAILURE;
 
     char path[4096];
