@@ -164,7 +164,7 @@ namespace ExcelHost
     }
 
     /// <summary>A block of cells of a sheet; Rows and Columns are the same block taken by rows or by columns.</summary>
-    [Interop("Microsoft.Office.Interop.HostRange")]
+    [Interop("Microsoft.Office.Interop.Excel.Range")]
     public class HostRange : IEnumerable
     {
         public enum Kind { Cells, Rows, Columns }

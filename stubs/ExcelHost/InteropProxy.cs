@@ -58,7 +58,9 @@ namespace ExcelHost
         public override IMessage Invoke(IMessage msg)
         {
             var call = (IMethodCallMessage)msg;
-            object[] args = call.Args.Select(Unwrap).ToArray();
+            // Omitted optional arguments (Type.Missing) arrive as null: reflection refuses Missing for
+            // parameters without a default value.
+            object[] args = call.Args.Select(a => a is Missing ? null : Unwrap(a)).ToArray();
             MethodInfo method = _target.GetType().GetMethods()
                 .FirstOrDefault(m => m.Name == call.MethodName && m.GetParameters().Length == args.Length);
             if (method == null)
