@@ -68,7 +68,10 @@ namespace Analytics.Tests
         {
             Online("http://127.0.0.1:" + Port + "/ExcelAddinWS.asmx", "HILL-01");
             frmAccessWebServProgress progress = ClickPupilData();
-            Host.Ui(Host.Form<frmStudentData>().Close);
+            frmStudentData form = Host.Form<frmStudentData>();
+            Assert.Equal("Prepare Student Data for \nHill School", Host.Ui(() => form.Controls.Find("lblTitle", true).Single().Text));
+            Assert.Equal("Reading Age:", Host.Ui(() => form.Controls.Find("lbl_11", true).Single().Text));
+            Host.Ui(form.Close);
             Assert.Equal("Hill School", Host.Ui(() => Globals.ThisAddIn.Settings.DefaultUserProfile.Sch_Name));
             var rows = (List<StudentDataFilterRowBO>)typeof(frmAccessWebServProgress).GetField("studentDataProfile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(progress);
             Assert.Equal(new[] { "1 StudentID 20", "2 StudentName 60", "3 Subject 60", "4 Class 30", "5 Gender 40", "7 SEN 40", "9 FSM Ever 6 40", "11 Reading Age 40" },
