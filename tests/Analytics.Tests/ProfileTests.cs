@@ -80,7 +80,15 @@ namespace Analytics.Tests
                 Assert.Equal("p4ss word", settings.PlainProxyPassword);
                 Assert.Equal("http://127.0.0.1:3128 staff", settings.ProxyURL + ":" + settings.ProxyPort + " " + settings.ProxyUsername);
                 Assert.True(settings.ProxyIsDefault);
+                settings.OnlineMode = false;
             });
+
+            // Offline, Pupil Attainment Data lists the custom filters after the fixed ten.
+            Host.Open("UPN,Name\nA1,Amelia Hart\n");
+            Host.Click(Host.Ribbon.btnPrepareStuData);
+            var data = Host.Form<frmStudentData>();
+            Assert.Equal(new[] { "Looked After:", "House:", "Bus Route:" }, Host.Ui(() => new[] { 10, 11, 12 }.Select(n => data.Controls.Find("lbl_" + n, true).Single().Text).ToArray()));
+            Host.Ui(data.Close);
             Host.Restart(null);
         }
 
