@@ -114,8 +114,14 @@ namespace Analytics.Tests
                     File.Delete(Path.Combine(folder, "settings.jsn"));
                 if (settings != null)
                     AppSettings<AddInSettings>.Save(settings);
-                typeof(ThisAddIn).GetMethod("ThisAddIn_Startup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Globals.ThisAddIn, new object[] { null, EventArgs.Empty });
+                RunStart();
             });
+        }
+
+        /// <summary>Runs the add-in's start again (on the UI thread), on the settings files as they are.</summary>
+        public static void RunStart()
+        {
+            typeof(ThisAddIn).GetMethod("ThisAddIn_Startup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Globals.ThisAddIn, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>The host's tab as the user sees it: the names of the visible groups and buttons, and the enabled buttons.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Analytics_Excel_Add_In;
 using Analytics_Excel_Add_In.Forms;
@@ -68,7 +67,7 @@ namespace Analytics.Tests
             Assert.DoesNotContain("p4ss", local);
 
             // The add-in's start again, on the saved files.
-            Host.Ui(() => typeof(ThisAddIn).GetMethod("ThisAddIn_Startup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Globals.ThisAddIn, new object[] { null, EventArgs.Empty }));
+            Host.Ui(Host.RunStart);
             Host.Ui(() =>
             {
                 AddInSettings settings = Globals.ThisAddIn.Settings;
