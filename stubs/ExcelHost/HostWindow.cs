@@ -113,7 +113,7 @@ namespace ExcelHost
                 page.Text = book.Name;
                 grid.Invalidate();
             };
-            grid.CellValueNeeded += (s, e) => e.Value = HostWorksheet.Format(sheet.GetCell(e.RowIndex + 1, e.ColumnIndex + 1));
+            grid.CellValueNeeded += (s, e) => e.Value = HostWorksheet.Text(sheet.GetCell(e.RowIndex + 1, e.ColumnIndex + 1));
             grid.CellValuePushed += (s, e) =>
             {
                 string text = e.Value == null ? null : e.Value.ToString();

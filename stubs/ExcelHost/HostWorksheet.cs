@@ -156,9 +156,16 @@ namespace ExcelHost
             return csv.ToString();
         }
 
+        /// <summary>A cell's value as the grid shows it.</summary>
+        internal static string Text(object value)
+        {
+            return value is double ? ((double)value).ToString(CultureInfo.InvariantCulture) : (value == null ? "" : value.ToString());
+        }
+
+        /// <summary>A cell's value as a CSV field, quoted where it holds a comma, a quote or a line break.</summary>
         internal static string Format(object value)
         {
-            string text = value is double ? ((double)value).ToString(CultureInfo.InvariantCulture) : (value == null ? "" : value.ToString());
+            string text = Text(value);
             return text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + text.Replace("\"", "\"\"") + "\"" : text;
         }
     }
