@@ -114,12 +114,7 @@ namespace ExcelHost
                 grid.Invalidate();
             };
             grid.CellValueNeeded += (s, e) => e.Value = HostWorksheet.Text(sheet.GetCell(e.RowIndex + 1, e.ColumnIndex + 1));
-            grid.CellValuePushed += (s, e) =>
-            {
-                string text = e.Value == null ? null : e.Value.ToString();
-                double number;
-                sheet.SetCell(e.RowIndex + 1, e.ColumnIndex + 1, double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number) ? (object)number : text);
-            };
+            grid.CellValuePushed += (s, e) => sheet.SetCell(e.RowIndex + 1, e.ColumnIndex + 1, HostWorksheet.Value(e.Value == null ? null : e.Value.ToString()));
             sheet.Changed += (s, e) => layout();
             book.Closed += (s, e) => _books.TabPages.Remove(page);
             layout();

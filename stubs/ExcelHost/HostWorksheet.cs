@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Runtime.CompilerServices;
+using Analytics_Excel_Add_In;
 
 namespace ExcelHost
 {
@@ -98,9 +99,7 @@ namespace ExcelHost
             if (address.Contains(":"))
                 return this[address.Split(':')[0], address.Split(':')[1]];
             string letters = new string(address.TakeWhile(char.IsLetter).ToArray());
-            int column = 0;
-            foreach (char c in letters)
-                column = column * 26 + (c - 'A' + 1);
+            int column = CommonMethods.NumberFromExcelColumn(letters);
             int row = int.Parse(address.Substring(letters.Length), CultureInfo.InvariantCulture);
             return new HostRange(this, row, column, row, column, HostRange.Kind.Cells);
         }
@@ -114,11 +113,7 @@ namespace ExcelHost
             Action store = () =>
             {
                 string value = field.ToString();
-                double number;
-                if (!wasQuoted && double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-                    SetCell(row, column, number);
-                else
-                    SetCell(row, column, value);
+                SetCell(row, column, wasQuoted ? value : Value(value));
                 field.Clear();
                 wasQuoted = false;
             };
@@ -154,6 +149,13 @@ namespace ExcelHost
                 csv.Append(string.Join(",", fields)).Append("\r\n");
             }
             return csv.ToString();
+        }
+
+        /// <summary>Text as a cell takes it: a number becomes a double, other text stays as it is.</summary>
+        internal static object Value(string text)
+        {
+            double number;
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? (object)number : text;
         }
 
         /// <summary>A cell's value as the grid shows it.</summary>
