@@ -13,6 +13,7 @@ namespace Analytics_Excel_Add_In
         public AddInSettings()
         {
             OnlineMode = true;
+            ProxyIsDefault = true;
             UserProfileList = new List<UserProfileBO>();
         }
 

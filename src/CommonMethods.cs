@@ -351,7 +351,7 @@ namespace Analytics_Excel_Add_In
             if (dlgSaveFile.Show() != 0)
             {
                 dlgSaveFile.Execute();
-                saveFilename = dlgSaveFile.InitialFileName;
+                saveFilename = dlgSaveFile.SelectedItems.Item(1);
             }
             return saveFilename;
         }
@@ -408,7 +408,7 @@ namespace Analytics_Excel_Add_In
                     return;
                 }
 
-                if (excelColumn == 1 || excelColumn == 2)
+                if (comboColumnId == 1 || comboColumnId == 2)
                 {
                     bool chk = Globals.ThisAddIn.CheckRangeHasNumberInCells(colAsRange);
 

@@ -18,7 +18,8 @@ namespace Analytics_Excel_Add_In
             int result = -1;
             if (parts.GetUpperBound(0) > 0)
             {
-                int.TryParse(parts[1], out result);
+                if (!int.TryParse(parts[1], out result))
+                    result = -1;
             }
 
             return result;

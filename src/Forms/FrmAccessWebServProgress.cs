@@ -82,9 +82,9 @@ namespace Analytics_Excel_Add_In.Forms
         {
             try
             {
-                // A custom proxy is used only when proxy settings are both allowed and enabled;
-                // otherwise the client keeps its default proxy and timeout.
-                if (Globals.ThisAddIn.AllowProxySettings && Globals.ThisAddIn.Settings.ProxyIsDefault)
+                // A custom proxy is used only when proxy settings are allowed and the default proxy
+                // is not chosen; otherwise the client keeps its default proxy and timeout.
+                if (Globals.ThisAddIn.AllowProxySettings && !Globals.ThisAddIn.Settings.ProxyIsDefault)
                 {
                     ICredentials networkCredentials = new NetworkCredential(Globals.ThisAddIn.Settings.ProxyUsername, Globals.ThisAddIn.Settings.PlainProxyPassword);
                     // The proxy address is built as URL plus ":" plus port, so ProxyURL must not

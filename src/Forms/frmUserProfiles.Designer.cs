@@ -293,7 +293,7 @@ namespace Analytics_Excel_Add_In.Forms
             this.chkProxyIsDefault.Name = "chkProxyIsDefault";
             this.chkProxyIsDefault.Size = new System.Drawing.Size(130, 19);
             this.chkProxyIsDefault.TabIndex = 18;
-            this.chkProxyIsDefault.Text = "Use a proxy server";
+            this.chkProxyIsDefault.Text = "Use the default proxy";
             this.chkProxyIsDefault.UseVisualStyleBackColor = true;
             // 
             // lblProxyURL

@@ -245,16 +245,30 @@ namespace ExcelHost
             }
             if (path == null)
                 return 0;
-            InitialFileName = path;
+            SelectedItems = new HostSelectedItems(path);
             return -1;
         }
+
+        /// <summary>The path chosen in Show; InitialFileName stays as it was set.</summary>
+        public HostSelectedItems SelectedItems { get; private set; }
 
         public void Execute()
         {
             HostWorkbook book = _excel.Workbooks.Active;
-            File.WriteAllText(InitialFileName, book.Sheet.ToCsv());
-            book.Name = Path.GetFileName(InitialFileName);
+            string path = SelectedItems.Item(1);
+            File.WriteAllText(path, book.Sheet.ToCsv());
+            book.Name = Path.GetFileName(path);
             book.Sheet.NotifyChanged();
         }
+    }
+
+    [Interop("Microsoft.Office.Core.FileDialogSelectedItems")]
+    public class HostSelectedItems
+    {
+        private readonly string[] _paths;
+
+        internal HostSelectedItems(params string[] paths) { _paths = paths; }
+
+        public string Item(int index) { return _paths[index - 1]; }
     }
 }

@@ -79,7 +79,7 @@ namespace Analytics.Tests
             Assert.Equal("154 UserCreated", rows.Last().FilterID + " " + rows.Last().FilterType);
 
             // Through the proxy of the settings (the stand-in answers as the proxy; the service's host is never resolved).
-            var proxied = new AddInSettings { ProxyIsDefault = true, ProxyURL = "http://127.0.0.1", ProxyPort = Port.ToString() };
+            var proxied = new AddInSettings { ProxyIsDefault = false, ProxyURL = "http://127.0.0.1", ProxyPort = Port.ToString() };
             Online("http://exceladdin.schooldata.example/ExcelAddinWS.asmx", "BROOK-02", proxied);
             ClickPupilData();
             Host.Ui(Host.Form<frmStudentData>().Close);

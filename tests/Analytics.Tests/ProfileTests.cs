@@ -48,7 +48,7 @@ namespace Analytics.Tests
                 }
                 form.btnSaveProfile.PerformClick();
                 form.tabControl.SelectedTab = form.tabProxy;
-                form.chkProxyIsDefault.Checked = true;
+                form.chkProxyIsDefault.Checked = false;
                 form.txtProxyURL.Text = "http://127.0.0.1";
                 form.txtProxyPort.Text = "3128";
                 form.txtProxyUsername.Text = "staff";
@@ -78,7 +78,7 @@ namespace Analytics.Tests
                     profile.CustomFilters.Select(f => f.ColumnNumber + " " + f.FilterName + " " + f.FilterType + " " + f.MaxLength));
                 Assert.Equal("p4ss word", settings.PlainProxyPassword);
                 Assert.Equal("http://127.0.0.1:3128 staff", settings.ProxyURL + ":" + settings.ProxyPort + " " + settings.ProxyUsername);
-                Assert.True(settings.ProxyIsDefault);
+                Assert.False(settings.ProxyIsDefault);
                 settings.OnlineMode = false;
             });
 
