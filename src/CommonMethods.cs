@@ -63,7 +63,7 @@ namespace Analytics_Excel_Add_In
                 case "surname":
                 case "legalsurname":
                 case "pupilsurname":
-                    result = 0;
+                    result = (int)StuDataColumns.Surname;
                     break;
                 case "studentno.":
                 case "upn":
@@ -104,7 +104,7 @@ namespace Analytics_Excel_Add_In
                 case "admissionnumber":
                 case "admno":
                 case "adno":
-                    result = 1;
+                    result = (int)StuDataColumns.StuID;
                     break;
                 case "firstname":
                 case "forenames":
@@ -127,7 +127,7 @@ namespace Analytics_Excel_Add_In
                 case "fnames":
                 case "forname":
                 case "pupilforename":
-                    result = 2;
+                    result = (int)StuDataColumns.StuName;
                     break;
                 case "subject":
                 case "subjectname":
@@ -142,7 +142,7 @@ namespace Analytics_Excel_Add_In
                 case "subjectstaken(codes)":
                 case "moduleid":
                 case "subcode":
-                    result = 3;
+                    result = (int)StuDataColumns.SetOfClasses;
                     break;
                 case "classcode":
                 case "classes":
@@ -161,13 +161,13 @@ namespace Analytics_Excel_Add_In
                 case "description":
                 case "tutor":
                 case "tutorgroup":
-                    result = 4;
+                    result = (int)StuDataColumns.Class;
                     break;
                 case "gender":
                 case "gen":
                 case "sex":
                 case "pupilgender":
-                    result = 5;
+                    result = (int)StuDataColumns.Gender;
                     break;
                 case "eth":
                 case "ethnic":
@@ -181,7 +181,7 @@ namespace Analytics_Excel_Add_In
                 case "ethnicorigin":
                 case "ethniccode":
                 case "ethniccategory":
-                    result = 6;
+                    result = (int)StuDataColumns.Ethnic;
                     break;
                 case "senstage":
                 case "senstatus":
@@ -189,7 +189,7 @@ namespace Analytics_Excel_Add_In
                 case "sencode":
                 case "senstatuscode":
                 case "currentsenstage":
-                    result = 7;
+                    result = (int)StuDataColumns.SEN;
                     break;
                 case "g+t":
                 case "gnt":
@@ -209,11 +209,11 @@ namespace Analytics_Excel_Add_In
                 case "giftedtalented":
                 case "gited":
                 case "gift":
-                    result = 8;
+                    result = (int)StuDataColumns.Gifted;
                     break;
                 case "ever6":
                 case "ever":
-                    result = 9;
+                    result = (int)StuDataColumns.Ever6;
                     break;
                 case "care":
                 case "inleacare":
@@ -225,7 +225,7 @@ namespace Analytics_Excel_Add_In
                 case "childrenincare":
                 case "lookedafter":
                 case "cic":
-                    result = 10;
+                    result = (int)StuDataColumns.Care;
                     break;
                 default:
                     result = -1;
@@ -251,7 +251,7 @@ namespace Analytics_Excel_Add_In
                 case "surname":
                 case "legalsurname":
                 case "pupilsurname":
-                    result = 0;
+                    result = (int)GradeDataColumns.Surname;
                     break;
                 case "cmisid":
                 case "studentno.":
@@ -293,7 +293,7 @@ namespace Analytics_Excel_Add_In
                 case "adno":
                 case "candidateno.":
                 case "candidateno":
-                    result = 1;
+                    result = (int)GradeDataColumns.StuID;
                     break;
                 case "firstname":
                 case "forenames":
@@ -316,7 +316,7 @@ namespace Analytics_Excel_Add_In
                 case "fnames":
                 case "forname":
                 case "pupilforename":
-                    result = 2;
+                    result = (int)GradeDataColumns.StuName;
                     break;
                 default:
                     result = -1;
@@ -336,16 +336,16 @@ namespace Analytics_Excel_Add_In
             switch (prepType)
             {
                 case OBRIREXDataSheetType.StudentData:
-                    saveFileType = "Student Data ";
+                    saveFileType = FileConstants.FileTitle_StudentData;
                     break;
                 case OBRIREXDataSheetType.GradeDataResultList:
                 case OBRIREXDataSheetType.GradeDataBroadSheet:
-                    saveFileType = "Grade Data ";
+                    saveFileType = FileConstants.FileTitle_GradeData;
                     break;
             }
 
             Microsoft.Office.Core.FileDialog dlgSaveFile = xlApp.get_FileDialog(Microsoft.Office.Core.MsoFileDialogType.msoFileDialogSaveAs);
-            dlgSaveFile.InitialFileName = saveFileType + DateTime.Now.ToString("yyyy-MM-dd");
+            dlgSaveFile.InitialFileName = saveFileType + DateTime.Now.ToString(FileConstants.FileTitle_DateTimeFormat);
             dlgSaveFile.FilterIndex = 20; // For CSV
 
             if (dlgSaveFile.Show() != 0)
@@ -408,18 +408,18 @@ namespace Analytics_Excel_Add_In
                     return;
                 }
 
-                if (comboColumnId == 1 || comboColumnId == 2)
+                if (comboColumnId == (int)StuDataColumns.StuID || comboColumnId == (int)StuDataColumns.StuName)
                 {
                     bool chk = Globals.ThisAddIn.CheckRangeHasNumberInCells(colAsRange);
 
-                    if (comboColumnId == 1 && !chk)
+                    if (comboColumnId == (int)StuDataColumns.StuID && !chk)
                     {
                         thisCombo.BackColor = warnColour;
                         valCheck.AddError(thisCombo, ValidationErrorType.Warn_IDWithNoNumber);
                         return;
                     }
 
-                    if (comboColumnId == 2)
+                    if (comboColumnId == (int)StuDataColumns.StuName)
                     {
                         if (chk)
                         {

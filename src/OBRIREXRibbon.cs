@@ -62,18 +62,18 @@ namespace Analytics_Excel_Add_In
                         List<StudentDataFilterRowBO> inputProfile = new List<StudentDataFilterRowBO>();
                         
                         // Add Student Data Hiddens
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 1, FilterName = "StudentID", FilterID = 1, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = 20 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 2, FilterName = "StudentName", FilterID = 2, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = 60 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 3, FilterName = "Subject", FilterID = 3, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = 60 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 4, FilterName = "Class", FilterID = 4, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = 30 });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 1, FilterName = "StudentID", FilterID = 1, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = ColumnConstants.MaxLength_StudentID });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 2, FilterName = "StudentName", FilterID = 2, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = ColumnConstants.MaxLength_StudentName });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 3, FilterName = "Subject", FilterID = 3, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = ColumnConstants.MaxLength_SetOfClasses });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 4, FilterName = "Class", FilterID = 4, FilterType = FilterType_ID.OBRIREXHidden, MaxLength = ColumnConstants.MaxLength_TeachingGroup });
                         
                         // Add Student Data Defaults
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 5, FilterName = "Gender", FilterID = 5, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = 40 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 6, FilterName = "Ethnic Code", FilterID = 6, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = 40 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 7, FilterName = "SEN", FilterID = 7, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = 40 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 8, FilterName = "Gifted Talented", FilterID = 8, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = 40 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 9, FilterName = "FSM Ever 6", FilterID = 9, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = 40 });
-                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 10, FilterName = "Looked After", FilterID = 10, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = 40 });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 5, FilterName = "Gender", FilterID = 5, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = ColumnConstants.MaxLength_Filter });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 6, FilterName = "Ethnic Code", FilterID = 6, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = ColumnConstants.MaxLength_Filter });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 7, FilterName = "SEN", FilterID = 7, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = ColumnConstants.MaxLength_Filter });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 8, FilterName = "Gifted Talented", FilterID = 8, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = ColumnConstants.MaxLength_Filter });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 9, FilterName = "FSM Ever 6", FilterID = 9, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = ColumnConstants.MaxLength_Filter });
+                        inputProfile.Add(new StudentDataFilterRowBO() { ColumnNumber = 10, FilterName = "Looked After", FilterID = 10, FilterType = FilterType_ID.OBRIREXDefault, MaxLength = ColumnConstants.MaxLength_Filter });
 
                         // Add Custom Filters
                         inputProfile.AddRange(Globals.ThisAddIn.Settings.DefaultUserProfile.CustomFilters);

@@ -51,28 +51,28 @@ namespace Analytics_Excel_Add_In
                     error.Add(vOptions);
                     break;
                 case ValidationErrorType.Crit_NoValueSelected:
-                    _epCritical.SetError(thisCombo, "You must specifiy a column for this data");
+                    _epCritical.SetError(thisCombo, ValidationErrorText.CONST_Crit_Range_NoValueSelected);
                     error.Add(vOptions);
                     break;
                 case ValidationErrorType.Crit_InvalidExcelCol:
-                    _epCritical.SetError(thisCombo, "You must enter a valid Excel column letter");
+                    _epCritical.SetError(thisCombo, ValidationErrorText.CONST_Crit_Range_InvalidExcelCol);
                     error.Add(vOptions);
                     break;
                 case ValidationErrorType.Warn_IDWithNoNumber:
-                    _epWarning.SetError(thisCombo, "This column does not contain any numbers");
+                    _epWarning.SetError(thisCombo, ValidationErrorText.CONST_Warn_Range_IDWithNoNumber);
                     warning.Add(vOptions);
                     break;
                 case ValidationErrorType.Warn_NameWithNumber:
-                    _epWarning.SetError(thisCombo, "This column contains numbers");
+                    _epWarning.SetError(thisCombo, ValidationErrorText.CONST_Warn_Range_NameWithNumber);
                     warning.Add(vOptions);
                     break;
                 case ValidationErrorType.Warn_BlankCells:
-                    _epWarning.SetError(thisCombo, "This column contains no values");
+                    _epWarning.SetError(thisCombo, ValidationErrorText.CONST_Warn_Range_BlankCells);
                     warning.Add(vOptions);
                     break;
 
                 case ValidationErrorType.Crit_InvalidRow:
-                    _epCritical.SetError(thisCombo, "You must enter a valid row number");
+                    _epCritical.SetError(thisCombo, ValidationErrorText.CONST_Warn_RowInvalid);
                     error.Add(vOptions);
                     break;
             }

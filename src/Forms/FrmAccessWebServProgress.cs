@@ -54,7 +54,7 @@ namespace Analytics_Excel_Add_In.Forms
                 if (connError)
                 {
                     MessageBox.Show(
-                        "The add-in cannot reach the OBRIREX Analytics server, this is due to the internet settings at your school or the internet may not currently be available.\r\n\r\nThe add-in has been set to run in Offline mode, this is designed as a solution to network problems and allows you to manually set the columns you wish to upload into OBRIREX Analytics.\r\n\r\nIf you make changes to your student data profile while Offline Mode is enabled please ensure that you manually update the expected columns.  You can enable online mode from the Online tab in Manage Profiles.",
+                        FirstCheckConstants.OfflineMode_Enabled,
                         @"Offline Mode Enabled", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -122,26 +122,26 @@ namespace Analytics_Excel_Add_In.Forms
                     switch ((StuDataColumns)studentDataFilterRowBo.ColumnNumber)
                     {
                         case StuDataColumns.StuID:
-                            studentDataFilterRowBo.MaxLength = 20;
+                            studentDataFilterRowBo.MaxLength = ColumnConstants.MaxLength_StudentID;
                             break;
                         case StuDataColumns.StuName:
-                            studentDataFilterRowBo.MaxLength = 60;
+                            studentDataFilterRowBo.MaxLength = ColumnConstants.MaxLength_StudentName;
                             break;
                         case StuDataColumns.SetOfClasses:
-                            studentDataFilterRowBo.MaxLength = 60;
+                            studentDataFilterRowBo.MaxLength = ColumnConstants.MaxLength_SetOfClasses;
                             break;
                         case StuDataColumns.Class:
-                            studentDataFilterRowBo.MaxLength = 30;
+                            studentDataFilterRowBo.MaxLength = ColumnConstants.MaxLength_TeachingGroup;
                             break;
                         default:
-                            studentDataFilterRowBo.MaxLength = 40;
+                            studentDataFilterRowBo.MaxLength = ColumnConstants.MaxLength_Filter;
                             break;
                     }
                 }
             }
             catch (WebException)
             {
-                this.errorMessage = "The add-in cannot reach the OBRIREX Analytics server, this is due to the internet settings at your school or the internet may not currently be available.\r\n\r\nThe add-in has been set to run in Offline mode, this is designed as a solution to network problems and allows you to manually set the columns you wish to upload into OBRIREX Analytics.\r\n\r\nIf you make changes to your student data profile while Offline Mode is enabled please ensure that you manually update the expected columns.  You can enable online mode from the Online tab in Manage Profiles.";
+                this.errorMessage = FirstCheckConstants.OfflineMode_Enabled;
                 this.errorTitle = "Offline Mode Enabled";
                 this.hasError = true;
                 this.connError = true;
@@ -152,7 +152,7 @@ namespace Analytics_Excel_Add_In.Forms
             catch (Exception ex)
             {
                 this.errorMessage = ex.Message;
-                this.errorTitle = "Excel Add In Error";
+                this.errorTitle = ErrMesConstants.GeneralError_ErrorTitle;
                 this.hasError = true;
             }
         }

@@ -87,8 +87,8 @@ namespace Analytics_Excel_Add_In.Forms
             {
                 new KeyValuePair<int, string>((int)GradeDataColumns.StuID, GradeColumns[0].ColumnName),
                 new KeyValuePair<int, string>((int)GradeDataColumns.StuName, GradeColumns[1].ColumnName),
-                new KeyValuePair<int, string>(3, column3),
-                new KeyValuePair<int, string>(4, column4)
+                new KeyValuePair<int, string>((int)GradeDataColumns.Qualification, column3),
+                new KeyValuePair<int, string>((int)GradeDataColumns.Grade, column4)
             });
         }
 
