@@ -88,27 +88,26 @@ namespace Analytics_Excel_Add_In
 
             // The roaming copy wins whenever it exists. The local file is read only when there is
             // no roaming file.
-            bool CreateLocalFile = File.Exists(pathRoaming);
+            bool roamingFileExists = File.Exists(pathRoaming);
 
-            string jsonString = string.Empty;
-            string Path = string.Empty;
+            string path = string.Empty;
 
-            if (CreateLocalFile)
+            if (roamingFileExists)
             {
-                Path = pathRoaming;
+                path = pathRoaming;
             }
             else
             {
-                Path = pathLocal;
+                path = pathLocal;
             }
          
             // With no file, reference types get new T(), so a missing file never returns null.
             // Value types get their default.
             T settingsResults = default(T) != null ? default(T) : new T();
 
-            if (File.Exists(Path))
+            if (File.Exists(path))
             {
-                using (StreamReader sr = new StreamReader(Path))
+                using (StreamReader sr = new StreamReader(path))
                 {
                     JavaScriptSerializer jsSer = new JavaScriptSerializer();
                     // The whole file is read at once. Invalid JSON throws here and is not caught.

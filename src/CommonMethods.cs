@@ -55,9 +55,7 @@ namespace Analytics_Excel_Add_In
         public static int GetAutoMatchNameForStudentDataColumn(string searchText)
         {
             int result = -1;
-            string grabtext = searchText;
-
-            switch (grabtext)
+            switch (searchText)
             {
                 case "lastname":
                 case "surname":
@@ -243,9 +241,7 @@ namespace Analytics_Excel_Add_In
         public static int GetAutoMatchNameForGradeDataColumn(string searchText)
         {
             int result = -1;
-            string grabtext = searchText;
-
-            switch (grabtext)
+            switch (searchText)
             {
                 case "lastname":
                 case "surname":
@@ -410,9 +406,9 @@ namespace Analytics_Excel_Add_In
 
                 if (comboColumnId == (int)StuDataColumns.StuID || comboColumnId == (int)StuDataColumns.StuName)
                 {
-                    bool chk = Globals.ThisAddIn.CheckRangeHasNumberInCells(colAsRange);
+                    bool hasNumber = Globals.ThisAddIn.CheckRangeHasNumberInCells(colAsRange);
 
-                    if (comboColumnId == (int)StuDataColumns.StuID && !chk)
+                    if (comboColumnId == (int)StuDataColumns.StuID && !hasNumber)
                     {
                         thisCombo.BackColor = warnColour;
                         valCheck.AddError(thisCombo, ValidationErrorType.Warn_IDWithNoNumber);
@@ -421,7 +417,7 @@ namespace Analytics_Excel_Add_In
 
                     if (comboColumnId == (int)StuDataColumns.StuName)
                     {
-                        if (chk)
+                        if (hasNumber)
                         {
                             thisCombo.BackColor = warnColour;
                             valCheck.AddError(thisCombo, ValidationErrorType.Warn_NameWithNumber);

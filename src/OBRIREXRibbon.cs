@@ -323,11 +323,10 @@ namespace Analytics_Excel_Add_In
 
         public void EditModeCheck()
         {
-            Excel.Application x = Globals.ThisAddIn.Application;
             // Looks up control id 18 in the legacy "Worksheet Menu Bar" and stores it in newMenu,
             // which the click handlers read right after this call. Excel disables this control
             // while a cell is being edited, so its Enabled state is what detects edit mode here.
-            newMenu = x.CommandBars["Worksheet Menu Bar"].FindControl(1, 18, Type.Missing, Type.Missing, true);
+            newMenu = Globals.ThisAddIn.Application.CommandBars["Worksheet Menu Bar"].FindControl(1, 18, Type.Missing, Type.Missing, true);
 
             // Check Edit Mode
             if (newMenu != null)

@@ -40,7 +40,7 @@ namespace Analytics_Excel_Add_In
         {
             // Each call adds one entry, so logging the same failure twice for a combo counts twice
             // until RemoveError runs.
-            ComboValidationFail vOptions = new ComboValidationFail { ComboID = thisCombo.GetComboID(), ValidationErrorType = valErrorType };
+            ComboValidationFail validationFail = new ComboValidationFail { ComboID = thisCombo.GetComboID(), ValidationErrorType = valErrorType };
             // A type with no case here is neither logged nor shown.
             switch (valErrorType)
             {
@@ -48,32 +48,32 @@ namespace Analytics_Excel_Add_In
                     // An empty message shows no icon, so this failure is counted but not
                     // displayed.
                     _epCritical.SetError(thisCombo, "");
-                    error.Add(vOptions);
+                    error.Add(validationFail);
                     break;
                 case ValidationErrorType.Crit_NoValueSelected:
                     _epCritical.SetError(thisCombo, ValidationErrorText.CONST_Crit_Range_NoValueSelected);
-                    error.Add(vOptions);
+                    error.Add(validationFail);
                     break;
                 case ValidationErrorType.Crit_InvalidExcelCol:
                     _epCritical.SetError(thisCombo, ValidationErrorText.CONST_Crit_Range_InvalidExcelCol);
-                    error.Add(vOptions);
+                    error.Add(validationFail);
                     break;
                 case ValidationErrorType.Warn_IDWithNoNumber:
                     _epWarning.SetError(thisCombo, ValidationErrorText.CONST_Warn_Range_IDWithNoNumber);
-                    warning.Add(vOptions);
+                    warning.Add(validationFail);
                     break;
                 case ValidationErrorType.Warn_NameWithNumber:
                     _epWarning.SetError(thisCombo, ValidationErrorText.CONST_Warn_Range_NameWithNumber);
-                    warning.Add(vOptions);
+                    warning.Add(validationFail);
                     break;
                 case ValidationErrorType.Warn_BlankCells:
                     _epWarning.SetError(thisCombo, ValidationErrorText.CONST_Warn_Range_BlankCells);
-                    warning.Add(vOptions);
+                    warning.Add(validationFail);
                     break;
 
                 case ValidationErrorType.Crit_InvalidRow:
                     _epCritical.SetError(thisCombo, ValidationErrorText.CONST_Warn_RowInvalid);
-                    error.Add(vOptions);
+                    error.Add(validationFail);
                     break;
             }
         }
