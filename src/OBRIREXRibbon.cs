@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Office.Tools.Ribbon;
 using System.Web;
-using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Core;
 using System.Windows.Forms;
 using Analytics_Excel_Add_In.Forms;
